@@ -1,10 +1,7 @@
-using System.Reflection;
 using UnityEngine;
 using Xunit;
 
-/// <summary>
-/// One class, so the tests, which share the menu's and the engine's statics, run one at a time.
-/// </summary>
+// One class, so the tests, which share the statics, run one at a time.
 public class SlidingGameTests
 {
 	private SlidingGame game;
@@ -18,17 +15,7 @@ public class SlidingGameTests
 		SlidingGame.currentGameState = SlidingGame.GameState.Main;
 		SlidingGame.currentDifficulty = (SlidingGame.Difficulty)(-1);
 		SlidingGame.currentCategory = (SlidingGame.Category)(-1);
-		GameObject menu = new GameObject();
-		menu.AddComponent<AudioSource>();
-		game = menu.AddComponent<SlidingGame>();
-		foreach (FieldInfo field in typeof(SlidingGame).GetFields())
-		{
-			if (field.FieldType == typeof(Texture2D))
-			{
-				field.SetValue(game, new Texture2D());
-			}
-		}
-		game.clickSound = new AudioClip();
+		game = Program.StartMenu();
 	}
 	
 	private void Click(float x, float y)

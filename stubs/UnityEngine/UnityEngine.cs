@@ -2,6 +2,7 @@
 // what the engine's side needs to drive them. Nothing is drawn, played, opened or loaded; each call
 // only records what was asked.
 using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 
 namespace UnityEngine
@@ -28,9 +29,7 @@ namespace UnityEngine
 	{
 		private List<Component> components = new List<Component>();
 		
-		/// <summary>
-		/// Adds the component and awakens it, as the engine does.
-		/// </summary>
+		// Adds the component and awakens it, as the engine does.
 		public T AddComponent<T>() where T : Component, new()
 		{
 			T component = new T();
@@ -42,19 +41,10 @@ namespace UnityEngine
 		
 		public T GetComponent<T>() where T : Component
 		{
-			foreach (Component component in components)
-			{
-				if (component is T)
-				{
-					return (T)component;
-				}
-			}
-			return null;
+			return components.OfType<T>().FirstOrDefault();
 		}
 		
-		/// <summary>
-		/// Calls the named method, private ones too, on each component that has it.
-		/// </summary>
+		// Calls the named method, private ones too, on each component that has it.
 		public void SendMessage(string methodName)
 		{
 			foreach (Component component in components)
@@ -89,9 +79,7 @@ namespace UnityEngine
 	
 	public class AudioSource : Component
 	{
-		/// <summary>
-		/// The clip last asked for.
-		/// </summary>
+		// The clip last asked for.
 		public AudioClip played;
 		
 		public void PlayOneShot(AudioClip clip)
@@ -128,9 +116,7 @@ namespace UnityEngine
 		public static Quaternion identity;
 	}
 	
-	/// <summary>
-	/// Only a scale: TRS is given no translation and the identity rotation.
-	/// </summary>
+	// Only a scale: TRS is given no translation and the identity rotation.
 	public struct Matrix4x4
 	{
 		public static Matrix4x4 identity = TRS(Vector3.zero, Quaternion.identity, new Vector3(1, 1, 1));
@@ -172,9 +158,7 @@ namespace UnityEngine
 		}
 	}
 	
-	/// <summary>
-	/// The engine's side sets the size.
-	/// </summary>
+	// The engine's side sets the size.
 	public static class Screen
 	{
 		public static int width = 1024;
@@ -185,14 +169,10 @@ namespace UnityEngine
 	{
 		public static Matrix4x4 matrix = Matrix4x4.identity;
 		
-		/// <summary>
-		/// The click for this GUI pass, in screen pixels, put by the engine's side; the button it hits uses it up.
-		/// </summary>
+		// The click for this GUI pass, in screen pixels, put by the engine's side; the button it hits uses it up.
 		public static Vector3? click;
 		
-		/// <summary>
-		/// What was drawn, texture name and screen rect; the engine's side clears it for each pass.
-		/// </summary>
+		// What was drawn, texture name and screen rect; the engine's side clears it for each pass.
 		public static List<string> drawn = new List<string>();
 		
 		public static void DrawTexture(Rect position, Texture2D image)
